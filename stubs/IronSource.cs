@@ -1,0 +1,66 @@
+// Stand-in for the ironSource SDK (IronSource, IronSourceEvents). No network: video fill and the offerwall's
+// credits are the agent's settable fields.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class IronSource
+{
+    public static readonly IronSource Agent = new IronSource();
+
+    public bool videoAvailable = true;
+    public int offerwallCredits;
+    public bool paused;
+
+    public void init(string appKey, params string[] adUnits) => Debug.Log("ironSource initialised: " + string.Join(", ", adUnits));
+
+    public bool isRewardedVideoAvailable() => videoAvailable;
+
+    public void showRewardedVideo(string placementName)
+    {
+        Debug.Log("ironSource video: " + placementName);
+        if (videoAvailable)
+            IronSourceEvents.RaiseRewarded(new IronSourcePlacement());
+        else
+            IronSourceEvents.RaiseShowFailed(new IronSourceError());
+    }
+
+    public void showOfferwall(string placementName)
+    {
+        Debug.Log("ironSource offerwall: " + placementName);
+        IronSourceEvents.RaiseCredited(new Dictionary<string, object> { { "credits", offerwallCredits } });
+    }
+
+    public void onApplicationPause(bool isPaused) => paused = isPaused;
+}
+
+public static class IronSourceAdUnits
+{
+    public const string REWARDED_VIDEO = "rewardedvideo";
+    public const string OFFERWALL = "offerwall";
+}
+
+public class IronSourcePlacement
+{
+}
+
+public class IronSourceError
+{
+}
+
+public static class IronSourceEvents
+{
+    public static event Action onRewardedVideoAdOpenedEvent, onRewardedVideoAdClosedEvent, onRewardedVideoAdStartedEvent,
+        onRewardedVideoAdEndedEvent, onOfferwallClosedEvent, onOfferwallOpenedEvent;
+    public static event Action<bool> onRewardedVideoAvailabilityChangedEvent, onOfferwallAvailableEvent;
+    public static event Action<IronSourcePlacement> onRewardedVideoAdRewardedEvent;
+    public static event Action<IronSourceError> onRewardedVideoAdShowFailedEvent, onOfferwallShowFailedEvent,
+        onGetOfferwallCreditsFailedEvent;
+    public static event Action<Dictionary<string, object>> onOfferwallAdCreditedEvent;
+
+    internal static void RaiseRewarded(IronSourcePlacement placement) => onRewardedVideoAdRewardedEvent?.Invoke(placement);
+
+    internal static void RaiseShowFailed(IronSourceError error) => onRewardedVideoAdShowFailedEvent?.Invoke(error);
+
+    internal static void RaiseCredited(Dictionary<string, object> credits) => onOfferwallAdCreditedEvent?.Invoke(credits);
+}
