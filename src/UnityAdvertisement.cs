@@ -41,6 +41,7 @@ public class UnityAdvertisement : MonoBehaviour
         if (Advertisement.IsReady(zone))
         {
             Advertisement.Show(zone, options);
+            StartCoroutine(WaitForAd());
         }
     }
 

@@ -17,6 +17,8 @@ namespace UnityEngine
         internal bool started;
 
         public static void print(object message) => Debug.Log(message);
+
+        public void StartCoroutine(IEnumerator routine) => Engine.Run(routine);
     }
 
     public class GameObject

@@ -70,6 +70,24 @@ public class JobTests
     }
 
     [Fact]
+    public void UnityAdsFreezesGameTimeWhileShowing()
+    {
+        UnityAdvertisement unityAds = Scene.Load().AddComponent<UnityAdvertisement>();
+        Advertisement.ready = true;
+        Time.timeScale = 0.5f;
+        unityAds.ShowAd();
+        Assert.Equal(0f, Time.timeScale);
+        Advertisement.isShowing = true;
+        Engine.Frame();
+        Assert.Equal(0f, Time.timeScale);
+
+        Advertisement.isShowing = false;
+        Engine.Frame();
+        Assert.Equal(0.5f, Time.timeScale);
+        Time.timeScale = 1f;
+    }
+
+    [Fact]
     public void NativeXWall()
     {
         NativeXAdvertisement nativeX = Scene.Load().AddComponent<NativeXAdvertisement>();
