@@ -101,7 +101,7 @@ public class IronAdvertisement : MonoBehaviour
     // The user completed to watch the video.
     void RewardedVideoAdRewardedEvent(IronSourcePlacement placement)
     {
-
+        GameManager.instance._addAmountOfCoins(2);
     }
 
     // Indicates that the ad has failed to show.
@@ -136,7 +136,7 @@ public class IronAdvertisement : MonoBehaviour
 
     void OfferwallAdCreditedEvent(Dictionary<string, object> dict)
     {
-
+        GameManager.instance._addAmountOfCoins(System.Convert.ToInt32(dict["credits"]));
     }
 
     void GetOfferwallCreditsFailedEvent(IronSourceError error)

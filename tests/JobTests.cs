@@ -88,6 +88,40 @@ public class JobTests
     }
 
     [Fact]
+    public void IronSourceVideo()
+    {
+        IronAdvertisement iron = Scene.Load().AddComponent<IronAdvertisement>();
+        IronSource.Agent.videoAvailable = true;
+        Engine.Frame();
+        Assert.True(iron.available);
+        iron._showVideo();
+        Assert.Equal(2, Scene.Coins);
+
+        IronSource.Agent.videoAvailable = false;
+        Engine.Frame();
+        Assert.False(iron.available);
+        iron._showVideo();
+        IronSource.Agent.videoAvailable = true;
+        Assert.Equal(2, Scene.Coins);
+
+        Engine.Pause(true);
+        Assert.True(IronSource.Agent.paused);
+        Engine.Pause(false);
+        Assert.False(IronSource.Agent.paused);
+    }
+
+    [Fact]
+    public void IronSourceOfferwall()
+    {
+        IronAdvertisement iron = Scene.Load().AddComponent<IronAdvertisement>();
+        Engine.Frame();
+        IronSource.Agent.offerwallCredits = 15;
+        iron._showOffer();
+        Assert.Equal(1, Scene.Logged("ironSource offerwall: DefaultOfferWall"));
+        Assert.Equal(15, Scene.Coins);
+    }
+
+    [Fact]
     public void NativeXWall()
     {
         NativeXAdvertisement nativeX = Scene.Load().AddComponent<NativeXAdvertisement>();
