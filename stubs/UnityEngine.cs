@@ -143,7 +143,7 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => key == pressed;
     }
 
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
