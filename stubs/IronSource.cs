@@ -20,15 +20,15 @@ public class IronSource
     {
         Debug.Log("ironSource video: " + placementName);
         if (videoAvailable)
-            IronSourceEvents.RaiseRewarded(new IronSourcePlacement());
+            IronSourceEvents.onRewardedVideoAdRewardedEvent?.Invoke(new IronSourcePlacement());
         else
-            IronSourceEvents.RaiseShowFailed(new IronSourceError());
+            IronSourceEvents.onRewardedVideoAdShowFailedEvent?.Invoke(new IronSourceError());
     }
 
     public void showOfferwall(string placementName)
     {
         Debug.Log("ironSource offerwall: " + placementName);
-        IronSourceEvents.RaiseCredited(new Dictionary<string, object> { { "credits", offerwallCredits } });
+        IronSourceEvents.onOfferwallAdCreditedEvent?.Invoke(new Dictionary<string, object> { { "credits", offerwallCredits } });
     }
 
     public void onApplicationPause(bool isPaused) => paused = isPaused;
@@ -50,17 +50,11 @@ public class IronSourceError
 
 public static class IronSourceEvents
 {
-    public static event Action onRewardedVideoAdOpenedEvent, onRewardedVideoAdClosedEvent, onRewardedVideoAdStartedEvent,
+    public static Action onRewardedVideoAdOpenedEvent, onRewardedVideoAdClosedEvent, onRewardedVideoAdStartedEvent,
         onRewardedVideoAdEndedEvent, onOfferwallClosedEvent, onOfferwallOpenedEvent;
-    public static event Action<bool> onRewardedVideoAvailabilityChangedEvent, onOfferwallAvailableEvent;
-    public static event Action<IronSourcePlacement> onRewardedVideoAdRewardedEvent;
-    public static event Action<IronSourceError> onRewardedVideoAdShowFailedEvent, onOfferwallShowFailedEvent,
+    public static Action<bool> onRewardedVideoAvailabilityChangedEvent, onOfferwallAvailableEvent;
+    public static Action<IronSourcePlacement> onRewardedVideoAdRewardedEvent;
+    public static Action<IronSourceError> onRewardedVideoAdShowFailedEvent, onOfferwallShowFailedEvent,
         onGetOfferwallCreditsFailedEvent;
-    public static event Action<Dictionary<string, object>> onOfferwallAdCreditedEvent;
-
-    internal static void RaiseRewarded(IronSourcePlacement placement) => onRewardedVideoAdRewardedEvent?.Invoke(placement);
-
-    internal static void RaiseShowFailed(IronSourceError error) => onRewardedVideoAdShowFailedEvent?.Invoke(error);
-
-    internal static void RaiseCredited(Dictionary<string, object> credits) => onOfferwallAdCreditedEvent?.Invoke(credits);
+    public static Action<Dictionary<string, object>> onOfferwallAdCreditedEvent;
 }

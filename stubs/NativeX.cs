@@ -35,20 +35,21 @@ namespace NativeX.UnityPlugin
     public static class NativeXPlugin
     {
         public static readonly List<NativeXReward> pendingRewards = new List<NativeXReward>();
-        static readonly HashSet<NativeXAdPlacement> ready = new HashSet<NativeXAdPlacement>();
+        static bool ready;
 
         public static event Action<string> AdConverted;
         public static event Action<string, bool> AdDismissed;
 
         public static void Initialize(NativeXAndroid android, NativeXiOS ios) => Debug.Log("NativeX initialised");
 
-        public static void FetchAd(NativeXAdPlacement placement) => ready.Add(placement);
+        public static void FetchAd(NativeXAdPlacement placement) => ready = true;
 
         /// <summary>Shows the fetched ad, which the user closes; false when none was fetched.</summary>
         public static bool ShowAd(NativeXAdPlacement placement, bool showIfReady, Action<string, NativeXAdInfo.AdInfoState> callback)
         {
-            if (!ready.Remove(placement))
+            if (!ready)
                 return false;
+            ready = false;
             Debug.Log("NativeX offer wall shown: " + placement);
             bool converted = IsRewardAvailable();
             if (converted)
