@@ -15,8 +15,8 @@ public class UnityAdvertisement : MonoBehaviour
 
     public bool _checkIfUnityVideoAvailable()
     {
-        // Readiness is checked for the empty placement id exactly as given.
-        if (Advertisement.IsReady(string.Empty))
+        // Readiness is checked for the default placement, which Unity Ads names by null.
+        if (Advertisement.IsReady(null))
         {
             return true;
         }

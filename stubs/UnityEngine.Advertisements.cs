@@ -13,12 +13,12 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        /// <summary>The network's fill, for the default placement (null or "") as for any other.</summary>
+        /// <summary>The network's fill, for the default placement (null) as for any named one; "" names none.</summary>
         public static bool ready = true;
         public static ShowResult result = ShowResult.Finished;
         public static bool isShowing;
 
-        public static bool IsReady(string placementId) => ready;
+        public static bool IsReady(string placementId) => ready && placementId != string.Empty;
 
         public static void Show(string placementId, ShowOptions options)
         {
